@@ -1,0 +1,28 @@
+using MelneVan.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using MelneVan.Revit.FramingExtensions4D.Classes.PartConfiguration;
+
+namespace MelneVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    /// <summary>
+    /// Exterior sheathing nailing tab; the caller supplies the caption keys and fallbacks.
+    /// </summary>
+    public class ExteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+    {
+        public ExteriorSheatingNailingTab(string displayNameMlCode, string displayNameDefault, string groupBoxNameMlCode, string groupBoxNameDefault)
+        {
+            TAG = "ExteriorSheatingNailingTab";
+            // The default text is used when the key has no translation.
+            DisplayName = Classes.Utils.FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+            GroupBoxDisplayName = Classes.Utils.FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+            BaseImagePath = "pack://application:,,,/MelneVan.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
+            // Uses the same image set as the interior and general CNC nailing tabs.
+            BaseImageName = "CNC_Nailing_Tab1";
+
+            SetDefaultImages();
+        }
+        
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using MelneVan.Revit.FramingExtensions4D.Classes.PartConfiguration;
+
+namespace MelneVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Outer sheathing tab for additional opening offsets.
+    /// </summary>
+    public class AdditionalOpeningOffsetOutterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public AdditionalOpeningOffsetOutterTabProvider()
+        {
+            TAG = "AdditionalOpeningOffsetTab";
+            // An empty fallback is passed, so a missing translation gives whatever the helper
+            // returns for it.
+            DisplayName = Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+            BaseImagePath = "pack://application:,,,/MelneVan.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+            
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace MelneVan.Utilities.Regression
+{	
+	/// <summary>
+	/// Curve shape for a regression fit.
+	/// </summary>
+	public enum RegressionType
+	{
+		Linear,
+		Logarithmic,
+		Power
+	}
+}

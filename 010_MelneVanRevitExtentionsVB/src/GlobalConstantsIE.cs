@@ -1,0 +1,51 @@
+using System;
+
+namespace MelneVan.Revit.Extentions.VB
+{
+    public class GlobalConstantsIE
+    {
+        internal const string RulesConfigurationChangesVersion = "1.1";
+        internal const string RulesConfigurationFileName = "_RulesConfiguration.xml";
+        internal const string RulesConfigurationChangesFileName = "_RulesConfigurationChanges.xml";
+        internal const string ElementGroupingRoomNumber = "RoomNumber";
+        internal const string RoomPowerParameterName = "Design Heating Load";
+        internal const string ElementTypePowerParameterName = "Power";
+        internal const string HostID = "HostID";
+
+        internal const string BeamDetailType = "Beam Detail Type";
+        internal const string H3 = "H3";
+        internal const string ColumnDetailType = "Column Detail Type";
+        internal const string DistanceTo_ParameterName = "Distance To";
+        internal const string ConnectionRotation_ParameterName = "Connection Rotation";
+
+        /// <summary>
+        /// As a public const, this value is copied into other assemblies when they compile, so
+        /// changing it means rebuilding them too.
+        /// </summary>
+        public const string ConnectionType_RuleParameterName = "ConnectionType";
+        internal const string ConnectionType_V_RuleParameterName = "V";
+        internal const string ConnectionType_H_RuleParameterName = "H";
+        internal const string ConnectionDirection_RuleParameterName = "ConnectionDirection";
+        internal const string Connect2Category_RuleParameterName = "Connect2Category";
+        internal const string IntersectionCategory_RuleParameterName = "IntersectionCategory";
+        internal const string IntersectionFamilyType_RuleParameterName = "IntersectionFamilyType";
+        internal const string IntersectionMaxDistance_RuleParameterName = "IntersectionMaxDistance";
+
+
+        internal const bool AllowVerticalElementsInHorizontalFaceInsert = true;
+        internal const bool AllowVerticalElementsInSplit = true;
+        internal const string Rule_FieldName = "Rule";
+        /// <summary>
+        /// Unlike the const switches above, these can change at run time.
+        /// </summary>
+        internal static bool ShowAdditionalParameters = true;
+        internal static bool IsSmartHangers = false;
+        /// <summary>
+        /// From "ConnectionType" on, the entries repeat the rule field names above as literals, so
+        /// renaming one of those constants needs the matching entry changed here. The list is a
+        /// mutable static shared by all callers.
+        /// </summary>
+        internal static System.Collections.Generic.List<string> SmartHangersRulesOrder = new System.Collections.Generic.List<string> { "LayoutRule", "LayoutRuleValue", "Justification", "SEExtension", "SEExtensionOption", "Offset", "ConnectionType", "ConnectionDirection", "Connect2Category", "IntersectionCategory", "IntersectionFamilyType" };
+    }
+
+}

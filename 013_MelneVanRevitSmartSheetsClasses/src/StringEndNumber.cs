@@ -1,0 +1,28 @@
+namespace MelneVan.Revit.SmartSheets.Classes
+{
+    using System;
+
+    public class StringEndNumber
+    {
+        public int Index { get; set; }
+
+        public String Number { get; set; }
+
+        public int OriginalNumberLength { get; set; }
+
+        public String GetStringToPad( int number ) {
+            String numberTest;
+
+            numberTest = number.ToString();
+
+            // Adds at most two zeros: original length 4 with number 7 gives "00", not "000".
+            if (OriginalNumberLength - numberTest.Length == 1)
+                return "0";
+            else if (OriginalNumberLength - numberTest.Length > 1)
+                return "00";
+
+            // Empty when the number already fills or exceeds the original width.
+            return "";
+        }
+    }
+}
