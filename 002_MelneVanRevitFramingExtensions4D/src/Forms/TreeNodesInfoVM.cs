@@ -11,7 +11,6 @@ using MelneVan.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewM
 using MelneVan.Revit.FramingExtensions4D.Forms.RP;
 using MelneVan.Wpf.Extensions.ObservableCollections;
 using MelneVan.Revit.FramingExtensions4D.Classes.Utils;
-using MelneVan.Revit.FramingExtensions4D.Classes.Mark;
 
 namespace MelneVan.Revit.FramingExtensions4D.Forms
 {
@@ -44,8 +43,7 @@ namespace MelneVan.Revit.FramingExtensions4D.Forms
             "Wall Framing", @"pack://application:,,,/MelneVan.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Common_Settings.png", "WallFraming", "OpeningFrame");
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(
             FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
-            @"pack://application:,,,/MelneVan.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming",
-            @"pack://application:,,,/MelneVan.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png");
+            @"pack://application:,,,/MelneVan.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", "WindowFraming");
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(
             FramingLocalizationUtils.GetString("globalCaptionDoorFraming"),
             @"pack://application:,,,/MelneVan.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Door_Framing.png", "DoorFraming", "DoorFraming");

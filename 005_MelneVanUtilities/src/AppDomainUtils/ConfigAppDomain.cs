@@ -1,7 +1,6 @@
 using Ac.Gui.Controls;
 using Ac.Products;
 using System;
-using System.Windows.Forms;
 using MelneVan.Utilities.XMLUtils;
 
 namespace MelneVan.Utilities.AppDomainUtils

@@ -1,6 +1,4 @@
 using Autodesk.Revit.DB;
-using MelneVan.Wpf.Preload.Preload_Helpers;
-using GongSolutions.Wpf.DragDrop.Utilities;
 using MelneVan.Revit.Extentions.Instances;
 using MelneVan.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations;
 

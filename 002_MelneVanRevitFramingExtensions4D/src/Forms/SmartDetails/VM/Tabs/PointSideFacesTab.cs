@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using MelneVan.CommonControls.UI.TreeConfiguration.Classes;
+using MelneVan.Revit.FramingExtensions4D.Classes.PartConfiguration;
 using MelneVan.Revit.FramingExtensions4D.Classes.Utils;
 using MelneVan.Wpf.Extensions.EventsHandlers.WeakAction;
 

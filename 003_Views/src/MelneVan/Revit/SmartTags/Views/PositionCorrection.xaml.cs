@@ -1,4 +1,3 @@
-using MelneVan.Revit.SmartTags.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 

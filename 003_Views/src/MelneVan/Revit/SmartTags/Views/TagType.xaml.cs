@@ -1,6 +1,3 @@
-using MelneVan.Repository;
-using MelneVan.Revit.SmartTags.Utility;
-using MelneVan.Revit.SmartTags.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,5 +1,4 @@
 using Ac.Mui;
-using GongSolutions.Wpf.DragDrop.Utilities;
 using System.Windows;
 using System.Windows.Controls;
 

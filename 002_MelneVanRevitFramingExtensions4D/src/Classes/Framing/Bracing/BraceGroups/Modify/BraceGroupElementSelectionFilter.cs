@@ -1,7 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
 using MelneVan.Revit.FramingExtensions4D.Classes.DataClasses;
-using MelneVan.Revit.FramingExtensions4D.Classes.Selection;
 using MelneVan.Revit.FramingExtensions4D.Classes.Services.Search;
 
 namespace MelneVan.Revit.FramingExtensions4D.Classes.Framing.Bracing.BraceGroups.Modify;

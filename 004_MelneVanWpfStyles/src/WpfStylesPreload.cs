@@ -1,0 +1,9 @@
+namespace MelneVan.Wpf.Styles
+{
+    /// <summary>
+    /// Created by Preloader.Load only so that the styles' code is loaded early.
+    /// </summary>
+    public class WpfStylesPreload
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using Autodesk.Revit.DB;
+
+namespace MelneVan.Utilities.Extensions
+{
+	/// <summary>
+	/// Document helpers that take an element id's number.
+	/// </summary>
+	public static class DocumentExtensions
+	{
+		/// <summary>
+		/// The element with the id number, or null when the document has none.
+		/// </summary>
+		public static Element GetElement(this Document doc, long id)
+		{
+			return doc.GetElement(new ElementId(id));
+		}
+	}
+}

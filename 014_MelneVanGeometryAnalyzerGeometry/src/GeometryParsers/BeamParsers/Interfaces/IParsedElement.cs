@@ -1,0 +1,9 @@
+namespace MelneVan.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    /// <summary>
+    /// A part whose geometry is being parsed.
+    /// </summary>
+    public interface IParsedElement
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MelneVan.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// One face of a part's current geometry.
+    /// </summary>
+    public class FaceInfo
+    {
+    }
+}
