@@ -3,6 +3,7 @@
 // Document.Create. Dimensions measure for real between their references. Not the add-in's code.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
@@ -100,14 +101,7 @@ namespace Autodesk.Revit.Creation
         /// <summary>A dimension of the document's default type: the first dimension type it holds.</summary>
         public Dimension NewDimension(View view, Line line, ReferenceArray references)
         {
-            DimensionType type = null;
-            foreach (Element element in _document.Elements)
-                if (element is DimensionType dimensionType)
-                {
-                    type = dimensionType;
-                    break;
-                }
-            return NewDimension(view, line, references, type);
+            return NewDimension(view, line, references, _document.Elements.OfType<DimensionType>().FirstOrDefault());
         }
 
         /// <summary>

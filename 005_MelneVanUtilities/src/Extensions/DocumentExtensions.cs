@@ -1,4 +1,5 @@
 using Autodesk.Revit.DB;
+using MelneVan.ElementUtils;
 
 namespace MelneVan.Utilities.Extensions
 {
@@ -12,7 +13,7 @@ namespace MelneVan.Utilities.Extensions
 		/// </summary>
 		public static Element GetElement(this Document doc, long id)
 		{
-			return doc.GetElement(new ElementId(id));
+			return doc.GetElement(ElementIdWrapper.Create(id));
 		}
 	}
 }

@@ -1,17 +1,16 @@
-using System.Reflection;
+using MelneVan.SmartBrowser.Mui;
 
 namespace MelneVan.Revit.FramingExtensions4D.Classes.Utils
 {
     public static class FramingLocalizationUtils
     {
         /// <summary>
-        /// Gets the string for the current language from this assembly's table; an empty default
+        /// Gets the string for the current language from the add-in's table; an empty default
         /// gives the English text.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetString(string mlCode, string defaultValue = "")
         {
-            return Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
+            return SmartBrowserMui.GetString(mlCode, defaultValue);
         }
     }
 }
