@@ -33,8 +33,9 @@ namespace Ac.Mui
         }
 
         /// <summary>
-        /// Replaces each control's Text, taken as a key of the calling assembly's table, through
-        /// all child controls; a text that is no key stays as it is.
+        /// Replaces each control's Text, taken as a key of the calling assembly's table and read as
+        /// GetString reads a key with no default, through all child controls; a text that is no
+        /// key stays as it is.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SetControlsText(Control container)
@@ -45,7 +46,7 @@ namespace Ac.Mui
         private static void SetControlsText(Assembly assembly, Control container)
         {
             if (!string.IsNullOrEmpty(container.Text))
-                container.Text = GetString(assembly, container.Text, container.Text, null, false, false);
+                container.Text = GetString(assembly, container.Text, "", null, false, false);
             foreach (Control control in container.Controls)
                 SetControlsText(assembly, control);
         }

@@ -49,5 +49,22 @@ public class LocalizationTests
             Assert.Equal("Bracing", label.Text);
             Assert.Equal("plain text", plain.Text);
         }
+
+        // A language with no table of its own reads the English text, as GetString does.
+        var culture = Thread.CurrentThread.CurrentUICulture;
+        try
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+            using (var form = new Form { Text = "globalCaptionFraming" })
+            {
+                SmartBrowserMui.SetControlsText(form);
+                Assert.Equal(SmartBrowserMui.GetString("globalCaptionFraming"), form.Text);
+                Assert.Equal("Framing", form.Text);
+            }
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentUICulture = culture;
+        }
     }
 }

@@ -157,6 +157,8 @@ namespace MelneVan.Tests
             string target = Path.Combine(home.Folder, "out");
             Assert.Equal(Path.Combine(target, "sub", "f.xml"), Norm(GetFileNameInFolder("sub\\f.xml", target, FileExistsAction.None)));
             Assert.True(Directory.Exists(Path.Combine(target, "sub")));
+            File.WriteAllText(Path.Combine(target, "sub", "f.xml"), "x");
+            Assert.Equal(Path.Combine(target, "sub", "f1.xml"), Norm(GetFileNameInFolder("sub\\f.xml", target, FileExistsAction.AddIndex)));
             Assert.Equal(Path.Combine(target, "a", "b"), Norm(GetFolderNameInFolder("a\\b", target, FileExistsAction.None)));
             Assert.True(Directory.Exists(Path.Combine(target, "a", "b")));
             Assert.Equal(Path.Combine(roaming, "MelneVan", "t.xml"), Norm(GetFileNameInToolsFolder("t.xml", FileExistsAction.None)));

@@ -315,7 +315,7 @@ namespace MelneVan.Utilities.AppDomainUtils
 							do
 							{
 								string name = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-								fullpath = Path.Combine(folder, name);
+								fullpath = Path.Combine(folder, Path.GetDirectoryName(FileName), name);
 								i++;
 
 							} while (File.Exists(fullpath));
@@ -329,7 +329,7 @@ namespace MelneVan.Utilities.AppDomainUtils
 						do
 						{
 							string name = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-							fullpath = Path.Combine(folder, name);
+							fullpath = Path.Combine(folder, Path.GetDirectoryName(FileName), name);
 							i++;
 
 						} while (File.Exists(fullpath));
