@@ -15,11 +15,11 @@ namespace MelneVan.Revit.SmartSheets.Classes
 
             numberTest = number.ToString();
 
-            // Adds at most two zeros: original length 4 with number 7 gives "00", not "000".
+            // Pads to the original width: original length 4 with number 7 gives "000".
             if (OriginalNumberLength - numberTest.Length == 1)
                 return "0";
             else if (OriginalNumberLength - numberTest.Length > 1)
-                return "00";
+                return new String('0', OriginalNumberLength - numberTest.Length);
 
             // Empty when the number already fills or exceeds the original width.
             return "";

@@ -230,9 +230,9 @@ namespace MelneVan.Utilities.AppDomainUtils
 			{
 				string url = GetHelpUrl();
 
-				// GetValue returns the empty default when unset, never null, so an empty URL still
-				// reaches the launcher.
-				if(url != null)
+				// GetValue returns the empty default when unset, never null, so an empty URL is
+				// not handed to the launcher.
+				if(!string.IsNullOrEmpty(url))
 					HttpLinkLauncher.OpenLink(url);
 			}
 			catch (Exception)
